@@ -1,6 +1,35 @@
 #pragma warning disable 1591
 
 namespace BrinoNia.Podepisovani {
+    [System.ServiceModel.ServiceContractAttribute(Namespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
+    public interface podepisovani_v1_0_0 {
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        logExceptionMessageResponse logExceptionMessage(logExceptionMessage request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        getHashsToSignPartialResponse getHashsToSignPartial(getHashsToSignPartial request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        signResponse sign(sign request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        versionResponse version(version request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        listResponse list(list request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        signManyResponse signMany(signMany request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        getHashsToSignResponse getHashsToSign(getHashsToSign request);
+        
+        [System.ServiceModel.OperationContractAttribute()]
+        updateSignedHashsResponse updateSignedHashs(updateSignedHashs request);
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.8.4084.0")]
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -56,6 +85,167 @@ namespace BrinoNia.Podepisovani {
             }
         }
     }
+    
+    [System.SerializableAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public class WOCertInfo : object, System.ComponentModel.INotifyPropertyChanged {
+        
+        private byte[] certificateField;
+        
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="base64Binary", Order=0)]
+        public byte[] certificate {
+            get {
+                return this.certificateField;
+            }
+            set {
+                this.certificateField = value;
+                this.RaisePropertyChanged("certificate");
+            }
+        }
+        
+        public event System.ComponentModel.PropertyChangedEventHandler PropertyChanged;
+        
+        protected void RaisePropertyChanged(string propertyName) {
+            System.ComponentModel.PropertyChangedEventHandler propertyChanged = this.PropertyChanged;
+            if ((propertyChanged != null)) {
+                propertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs(propertyName));
+            }
+        }
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class logExceptionMessage {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string exceptionMessage;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class logExceptionMessageResponse {
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class getHashsToSignPartial {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class getHashsToSignPartialResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="base64Binary")]
+        public byte[][] @return;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class sign {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="base64Binary")]
+        public byte[] signedHash;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class signResponse {
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class version {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string pluginVersion;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class versionResponse {
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class list {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string pluginVersion;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=2)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public WOCertInfo[] certInfos;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class listResponse {
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class signMany {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="base64Binary")]
+        public byte[][] signedHashs;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class signManyResponse {
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class getHashsToSign {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class getHashsToSignResponse {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute("return", Form=System.Xml.Schema.XmlSchemaForm.Unqualified, DataType="base64Binary")]
+        public byte[][] @return;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class updateSignedHashs {
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=0)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public string requestGuid;
+        
+        [System.ServiceModel.MessageBodyMemberAttribute(Order=1)]
+        [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
+        public WOHashInfo[] hashInfo;
+    }
+    
+    [System.ServiceModel.MessageContractAttribute(WrapperNamespace="http://v1_0_0.podepisovani.welrovia.cz")]
+    public partial class updateSignedHashsResponse {
+    }
+    
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     public class podepisovani_v1_0_0Client : System.ServiceModel.ClientBase<podepisovani_v1_0_0>, podepisovani_v1_0_0 {
