@@ -41,11 +41,6 @@ namespace Tests
             host.Close();
         }
 
-        byte[] Sign(byte[] hash)
-        {
-            return certificate.GetRSAPrivateKey().SignHash(hash, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1);
-        }
-
         [Fact]
         public void VersionAndListReachTheServer()
         {
@@ -66,7 +61,7 @@ namespace Tests
             }
             Assert.Equal(2, hashes.Length);
 
-            client.sign(RequestGuid, Sign(hashes[0]));
+            client.sign(RequestGuid, new byte[] { 1 });
 
             Assert.Equal(new[] { hashes[1] }, client.getHashsToSignPartial(RequestGuid));
         }
