@@ -95,7 +95,7 @@ namespace BrightIdeasSoftware
             }
             else
             {
-                column.Renderer.Render(e, column.GetValue(((OLVListItem)e.Item).RowObject), ((OLVListItem)e.Item).RowObject);
+                column.Renderer.Render(e, ((OLVListItem)e.Item).RowObject);
             }
         }
 
@@ -163,7 +163,7 @@ namespace BrightIdeasSoftware
         public string Text { get; set; }
     }
 
-    // Draws a cell as its title (the aspect) over a line of description read from the row object.
+    // Draws a cell as its title (the aspect, which the row's text already holds) over a line of description read from the row object.
     public class DescribedTaskRenderer
     {
         public string DescriptionAspectName { get; set; }
@@ -175,7 +175,7 @@ namespace BrightIdeasSoftware
         public int TitleDescriptionSpace { get; set; }
         public bool UseGdiTextRendering { get; set; }
 
-        public void Render(DrawListViewSubItemEventArgs e, object aspect, object rowObject)
+        public void Render(DrawListViewSubItemEventArgs e, object rowObject)
         {
             bool selected = e.Item.Selected;
             if (selected)
@@ -189,7 +189,7 @@ namespace BrightIdeasSoftware
             Color color = selected ? SystemColors.HighlightText : e.Item.ForeColor;
             var bounds = Rectangle.FromLTRB(e.Bounds.Left + CellPadding.X, e.Bounds.Top + CellPadding.Y,
                 e.Bounds.Right - CellPadding.Width, e.Bounds.Bottom - CellPadding.Height);
-            int titleHeight = DrawText(e.Graphics, Convert.ToString(aspect), TitleFont, bounds, color);
+            int titleHeight = DrawText(e.Graphics, e.SubItem.Text, TitleFont, bounds, color);
             bounds = Rectangle.FromLTRB(bounds.Left, bounds.Top + titleHeight + TitleDescriptionSpace, bounds.Right, bounds.Bottom);
             DrawText(e.Graphics, Convert.ToString(ObjectListView.GetAspect(rowObject, DescriptionAspectName)), DescriptionFont, bounds, color);
         }
