@@ -33,6 +33,18 @@ namespace WordAddIn1
             }
         }
 
+        /// <summary>
+        /// Releases the panel too, which this popup made: Mono's host leaves its control alive.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                Control.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         public Size GetPrefferedSize()
         {
             return Control.GetPreferredSize(Size.Empty);

@@ -261,11 +261,11 @@ namespace ObjectListViewDemo
                 PopupControl popupControl = new PopupControl(this, pol.Formaty,this.customToolTip, SablonyMode, KnihovnaTextuMode);
 
                 // One drop-down is reused, so clearing it leaves only the popup for the latest
-                // click. The popup that it held is released with its panel.
+                // click. The popup that it held is released.
                 var previous = new ToolStripItem[customToolTip.Items.Count];
                 customToolTip.Items.CopyTo(previous, 0);
                 customToolTip.Items.Clear();
-                foreach (PopupControl old in previous) { old.Control.Dispose(); old.Dispose(); }
+                foreach (ToolStripItem old in previous) old.Dispose();
                 customToolTip.Items.Add(popupControl);
         
                
