@@ -85,9 +85,9 @@ namespace ObjectListViewDemo
             this.textBoxFilter.Size = new System.Drawing.Size(295, 20);
             this.textBoxFilter.TabIndex = 41;
             this.textBoxFilter.TextChanged += new System.EventHandler(this.textBoxFilter_TextChanged);
-            this.textBoxFilter.GotFocus += new System.EventHandler(this.textBox1_GotFocus);
-            this.textBoxFilter.Leave += new System.EventHandler(this.textBox1_Leave);
-            this.textBoxFilter.MouseUp += new System.Windows.Forms.MouseEventHandler(this.textBox1_MouseUp);
+            this.textBoxFilter.GotFocus += new System.EventHandler(this.textBoxFilter_GotFocus);
+            this.textBoxFilter.Leave += new System.EventHandler(this.textBoxFilter_Leave);
+            this.textBoxFilter.MouseUp += new System.Windows.Forms.MouseEventHandler(this.textBoxFilter_MouseUp);
             // 
             // imageListTasks
             // 

@@ -279,12 +279,12 @@ namespace ObjectListViewDemo
 
         bool alreadyFocused;
 
-        private void textBox1_Leave(object sender, System.EventArgs e)
+        private void textBoxFilter_Leave(object sender, System.EventArgs e)
         {
             alreadyFocused = false;
         }
 
-        private void textBox1_GotFocus(object sender, System.EventArgs e)
+        private void textBoxFilter_GotFocus(object sender, System.EventArgs e)
         {
             // No mouse button down means focus came from the keyboard, so select everything here.
             // Mouse focus is handled in MouseUp so the click does not undo the selection.
@@ -295,7 +295,7 @@ namespace ObjectListViewDemo
             }
         }
 
-        private void textBox1_MouseUp(object sender, MouseEventArgs e)
+        private void textBoxFilter_MouseUp(object sender, MouseEventArgs e)
         {
             // Selects all only on the first click after entering. Later clicks place the caret,
             // and a drag selection is kept.
