@@ -45,7 +45,7 @@ namespace WordAddIn1
             base.Dispose(disposing);
         }
 
-        public Size GetPrefferedSize()
+        public Size GetPreferredSize()
         {
             return Control.GetPreferredSize(Size.Empty);
         }

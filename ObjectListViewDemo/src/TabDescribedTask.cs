@@ -122,7 +122,7 @@ namespace ObjectListViewDemo
         /// Items are matched by group and name, so formats of one item share a single favourites
         /// entry. Each new entry goes to index 0, which puts the last one created first.
         /// </summary>
-        private Polozka GetOrCreatePolozka(string nazevSkupiny, string nazev, string PreviewText)
+        private Polozka GetOrCreatePolozka(string nazevSkupiny, string nazev, string previewText)
         {
             foreach (Polozka pol in modelNonSearchMode)
             {
@@ -133,7 +133,7 @@ namespace ObjectListViewDemo
             }
 
             Polozka polozka = new Polozka(nazevSkupiny, nazev);
-            polozka.PreviewText = PreviewText;
+            polozka.PreviewText = previewText;
             modelNonSearchMode.Insert(0,polozka);
 
 
@@ -164,7 +164,7 @@ namespace ObjectListViewDemo
         {
            
 
-            this.SetupDescibedTaskColumn();
+            this.SetupDescribedTaskColumn();
             this.olvTasks.SmallImageList = this.imageListTasks;
             this.olvTasks.EmptyListMsg = "Načítám data ...";
             this.olvTasks.UseAlternatingBackColors = false;
@@ -172,7 +172,7 @@ namespace ObjectListViewDemo
             this.olvTasks.FullRowSelect = true;
         }
 
-        private void SetupDescibedTaskColumn()
+        private void SetupDescribedTaskColumn()
         {
             this.olvColumnTask.Renderer = this.CreateDescribedTaskRenderer();
             this.olvColumnTask.Groupable = true;
@@ -246,7 +246,7 @@ namespace ObjectListViewDemo
         static extern IntPtr SendMessage(IntPtr hWnd, int Msg, int wParam,
            [MarshalAs(UnmanagedType.LPWStr)] string lParam);
 
-        private void olvTasks_Click(object sender, System.EventArgs ee)
+        private void olvTasks_Click(object sender, System.EventArgs e)
         {
 
         }
@@ -271,7 +271,7 @@ namespace ObjectListViewDemo
                
                 // Shifted left by the popup's width and 50 px down from the item's bottom-left
                 // corner.
-                p.Offset(-popupControl.GetPrefferedSize().Width, 50);
+                p.Offset(-popupControl.GetPreferredSize().Width, 50);
 
                 customToolTip.Show(this, p);
             }
